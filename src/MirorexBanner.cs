@@ -70,9 +70,8 @@ namespace Selnelin.Mirorex
         {
             get
             {
-                // Every read builds a new Bitmap from the resource, so each caller gets its own
-                // copy to dispose.
-                Bitmap imgIcon = new Bitmap(Properties.Resources.BannerLogo);
+                // Every read returns the one shared preview; callers must not dispose it.
+                Bitmap imgIcon = Properties.Resources.BannerLogo;
                 return imgIcon;
             }
 

@@ -65,11 +65,10 @@ namespace Selnelin.Mirorex
         /// </summary>
         public override sealed System.Drawing.Image BackgroundImage
         {
-            // Every read builds a new Bitmap from the resource, so each caller gets its own copy
-            // to dispose.
+            // Every read returns the one shared preview; callers must not dispose it.
             get
             {
-                Bitmap imgIcon = new Bitmap(Properties.Resources.LabelLogo);
+                Bitmap imgIcon = Properties.Resources.LabelLogo;
                 return imgIcon;
             }
             // The value is stored in the base, but the getter above never reads it back and always

@@ -65,9 +65,8 @@ namespace Selnelin.Mirorex
         {
             get
             {   
-                // Every read builds a new Bitmap from the resource, so each caller gets its own
-                // copy to dispose.
-                Bitmap imgIcon = new Bitmap(Properties.Resources.SearchLogo);
+                // Every read returns the one shared preview; callers must not dispose it.
+                Bitmap imgIcon = Properties.Resources.SearchLogo;
                 return imgIcon;
             }
         }

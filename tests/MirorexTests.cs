@@ -36,6 +36,7 @@ namespace Selnelin.Mirorex.Tests
                 oBanner.Size = new Size(500, 10);
                 Assert.Equal(new Size(300, 280), oBanner.Size);
                 Assert.Equal(new Size(300, 280), oBanner.BackgroundImage.Size);
+                Assert.Same(oBanner.BackgroundImage, oBanner.BackgroundImage);
             }
         }
 
@@ -48,6 +49,7 @@ namespace Selnelin.Mirorex.Tests
                 oSearchBox.Width = 400;
                 Assert.Equal(new Size(200, 33), oSearchBox.Size);
                 Assert.Equal(new Size(200, 33), oSearchBox.BackgroundImage.Size);
+                Assert.Same(oSearchBox.BackgroundImage, oSearchBox.BackgroundImage);
             }
         }
 
@@ -60,6 +62,7 @@ namespace Selnelin.Mirorex.Tests
                 Assert.Equal(new Size(300, 33), oLabel.Size);
                 Assert.Equal("5 6 0 0 300 33", UnitOf(oLabel));
                 Assert.Equal(new Size(300, 33), oLabel.BackgroundImage.Size);
+                Assert.Same(oLabel.BackgroundImage, oLabel.BackgroundImage);
                 oLabel.Size = new Size(450, 60);
                 Assert.Equal(new Size(450, 60), oLabel.Size);
                 Assert.Equal("5 6 0 0 450 33", UnitOf(oLabel));
