@@ -34,7 +34,7 @@ namespace Selnelin.Mirorex
         /// </summary>
         public MirorexBanner()
         {
-            MirorexBaneerInternal();
+            MirorexBannerInternal();
         }
 
 
@@ -46,7 +46,7 @@ namespace Selnelin.Mirorex
         public MirorexBanner(int iMirorexAccountId, int iMirorexSdkId)
             : base(iMirorexAccountId, iMirorexSdkId)
         {
-            MirorexBaneerInternal();
+            MirorexBannerInternal();
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace Selnelin.Mirorex
             this.Height = DefaultHeight;            
             return;
         }
-        private void MirorexBaneerInternal()
+        private void MirorexBannerInternal()
         {
 
             // In design mode the SDK is never called and only the preview image is shown.
