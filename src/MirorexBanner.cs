@@ -71,8 +71,7 @@ namespace Selnelin.Mirorex
             get
             {
                 // Every read returns the one shared preview; callers must not dispose it.
-                Bitmap imgIcon = Properties.Resources.BannerLogo;
-                return imgIcon;
+                return Properties.Resources.BannerLogo;
             }
 
             // The value is stored in the base, but the getter never reads it back and always

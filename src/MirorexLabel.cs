@@ -68,8 +68,7 @@ namespace Selnelin.Mirorex
             // Every read returns the one shared preview; callers must not dispose it.
             get
             {
-                Bitmap imgIcon = Properties.Resources.LabelLogo;
-                return imgIcon;
+                return Properties.Resources.LabelLogo;
             }
             // The value is stored in the base, but the getter above never reads it back and always
             // returns the preview resource.

@@ -66,8 +66,7 @@ namespace Selnelin.Mirorex
             get
             {   
                 // Every read returns the one shared preview; callers must not dispose it.
-                Bitmap imgIcon = Properties.Resources.SearchLogo;
-                return imgIcon;
+                return Properties.Resources.SearchLogo;
             }
         }
 
